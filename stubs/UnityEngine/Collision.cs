@@ -1,0 +1,7 @@
+// Stand-in for Unity's Collision.
+namespace UnityEngine;
+
+public class Collision
+{
+	public GameObject gameObject { get; internal set; }
+}

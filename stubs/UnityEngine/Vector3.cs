@@ -1,0 +1,30 @@
+// Stand-in for Unity's Vector3.
+using System;
+
+namespace UnityEngine;
+
+public struct Vector3
+{
+	public float x, y, z;
+
+	public Vector3(float x, float y, float z)
+	{
+		this.x = x;
+		this.y = y;
+		this.z = z;
+	}
+
+	public static Vector3 right => new Vector3(1, 0, 0);
+	public static Vector3 up => new Vector3(0, 1, 0);
+	public static Vector3 forward => new Vector3(0, 0, 1);
+
+	public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+	public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
+	public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
+
+	public static float Distance(Vector3 a, Vector3 b)
+	{
+		Vector3 d = a - b;
+		return MathF.Sqrt(d.x * d.x + d.y * d.y + d.z * d.z);
+	}
+}
