@@ -35,14 +35,15 @@ public static class Engine
 		Input.inputString = typed;
 		frames++;
 		GameObject[] objects = scene.ToArray();
-		foreach (MonoBehaviour behaviour in Behaviours(objects).Where(b => !b.started))
+		MonoBehaviour[] behaviours = objects.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToArray();
+		foreach (MonoBehaviour behaviour in behaviours.Where(b => !b.started))
 		{
 			behaviour.started = true;
 			Send(behaviour, "Start");
 		}
-		Send(objects, "FixedUpdate");
+		Send(behaviours, "FixedUpdate");
 		Step(objects.Select(g => g.rigidbody).Where(body => body != null).ToArray());
-		Send(objects, "Update");
+		Send(behaviours, "Update");
 		for (int i = 0; i < invokes.Count; i++)
 		{
 			(MonoBehaviour behaviour, string method, float next, float rate) = invokes[i];
@@ -51,10 +52,11 @@ public static class Engine
 			invokes[i] = (behaviour, method, next, rate);
 		}
 		GUI.drawn.Clear();
-		Send(objects, "OnGUI");
+		Send(behaviours, "OnGUI");
+		Camera camera = Camera.main;
 		foreach (GameObject g in objects.Where(g => g.renderer != null))
 		{
-			Vector3 onScreen = Camera.main.WorldToScreenPoint(g.transform.position);
+			Vector3 onScreen = camera.WorldToScreenPoint(g.transform.position);
 			bool inView = onScreen.x >= 0 && onScreen.x <= Screen.width && onScreen.y >= 0 && onScreen.y <= Screen.height;
 			if (g.renderer.isVisible && !inView)
 				Send(g.components.OfType<MonoBehaviour>(), "OnBecameInvisible");
@@ -74,13 +76,15 @@ public static class Engine
 	// two bodies touch when they are nearer than the sum of their radii, half the largest of their scale.
 	static void Step(Rigidbody[] bodies)
 	{
-		foreach (Rigidbody body in bodies.Where(b => !b.isKinematic))
-		{
-			body.velocity = body.velocity + body.force * Time.deltaTime + (body.useGravity ? new Vector3(0, -9.81f, 0) * Time.deltaTime : new Vector3());
-			body.transform.position = body.transform.position + body.velocity * Time.deltaTime;
-		}
 		foreach (Rigidbody body in bodies)
+		{
+			if (!body.isKinematic)
+			{
+				body.velocity = body.velocity + body.force * Time.deltaTime + (body.useGravity ? new Vector3(0, -9.81f, 0) * Time.deltaTime : new Vector3());
+				body.transform.position = body.transform.position + body.velocity * Time.deltaTime;
+			}
 			body.force = new Vector3();
+		}
 		for (int i = 0; i < bodies.Length; i++)
 		{
 			for (int j = i + 1; j < bodies.Length; j++)
@@ -103,10 +107,6 @@ public static class Engine
 		Vector3 scale = body.transform.localScale;
 		return Math.Max(scale.x, Math.Max(scale.y, scale.z)) / 2;
 	}
-
-	static IEnumerable<MonoBehaviour> Behaviours(GameObject[] objects) => objects.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToArray();
-
-	static void Send(GameObject[] objects, string message) => Send(Behaviours(objects), message);
 
 	static void Send(IEnumerable<MonoBehaviour> behaviours, string message, params object[] args)
 	{
