@@ -4,6 +4,7 @@ public class CannonShootingController : MonoBehaviour {
 
 	public Rigidbody stones;
 	public static int stonesAmt;
+	private Rigidbody lastStone;
 
 
 	private float amountOfForce;
@@ -16,18 +17,19 @@ public class CannonShootingController : MonoBehaviour {
 	public virtual void Update () {
 		if (Input.GetKey("space")){
 			amountOfForce += Time.deltaTime;
-		}else if(Input.GetKeyUp("space")){
+		}else if(Input.GetKeyUp("space") && stonesAmt > 0){
 			Rigidbody clone;
 			clone = null;
 
 			clone = (Rigidbody)Instantiate(stones, transform.position, transform.rotation);
 			clone.AddRelativeForce(Vector3.up * amountOfForce * 1000);
+			lastStone = clone;
 			stonesAmt= stonesAmt -1;
 		}	
 		else{
 			amountOfForce = 0;
 		}
-		if(stonesAmt==0){
+		if(stonesAmt==0 && lastStone == null){
 			Application.LoadLevel(4);
 		}
 

@@ -47,7 +47,7 @@ public class StonesController : MonoBehaviour
 			Destroy(collision.gameObject);
 			if(score>0)
 			{
-				score-=2;
+				score = System.Math.Max(score-2, 0);
 			}
 		}
 		if (collision.gameObject.tag == "butterfly") 

@@ -177,7 +177,7 @@ public class GameTests
 		StonesController.score = 3;
 		for (int i = 0; i < 30; i++)
 			Shoot("0.02");
-		Assert.Contains("Your Score is 3", Program.View());
+		Assert.Contains("Your Score is 3", Play("wait 2"));
 		Assert.Contains("Game Over", Program.View());
 		Assert.Contains("Bee Attack", Play("h"));
 		Assert.Equal(0, StonesController.score);

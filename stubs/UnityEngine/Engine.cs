@@ -27,11 +27,11 @@ public static class Engine
 		levels(level);
 	}
 
-	// One frame with these keys held and this text typed.
+	// One frame with these keys held and this text typed, the key of each typed character held too.
 	public static void Frame(string[] keys, string typed = "")
 	{
 		Input.heldBefore = Input.held;
-		Input.held = keys;
+		Input.held = keys.Concat(typed.Select(c => char.ToLowerInvariant(c).ToString())).ToArray();
 		Input.inputString = typed;
 		frames++;
 		GameObject[] objects = scene.ToArray();
@@ -63,7 +63,10 @@ public static class Engine
 			g.renderer.isVisible = inView;
 		}
 		foreach (Object o in destroyed)
+		{
+			o.isDestroyed = true;
 			scene.Remove(o as GameObject);
+		}
 		destroyed.Clear();
 		if (levelToLoad is int level)
 		{
