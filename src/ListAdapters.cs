@@ -3,35 +3,35 @@ using System;
 [global::System.Serializable]
 internal sealed class ColorArrayAdapter
 {
-    protected global::ColorArrayReceiver ColorArrayTarget;
+    private global::ColorArrayReceiver ColorArrayTarget;
 
     public ColorArrayAdapter(global::ColorArrayReceiver from) => this.ColorArrayTarget = from;
 
-    public void Invoke(global::System.Collections.IList arg0, byte[] arg1, int arg2) => this.ColorArrayTarget.Invoke((global::UnityEngine.Color[])arg0, arg1, arg2);
+    public void Invoke(global::System.Collections.IList list, byte[] bytes, int index) => this.ColorArrayTarget.Invoke((global::UnityEngine.Color[])list, bytes, index);
 
     public static global::ColorArrayCallback Adapt(global::ColorArrayReceiver from) => new global::ColorArrayCallback(new global::ColorArrayAdapter(from).Invoke);
 }
 
 [global::System.Serializable]
-internal sealed class IntListAdapter2
+internal sealed class IntListAdapter
 {
-    protected global::IntListReceiver IntListTarget;
+    private global::IntListReceiver IntListTarget;
 
-    public IntListAdapter2(global::IntListReceiver from) => this.IntListTarget = from;
+    public IntListAdapter(global::IntListReceiver from) => this.IntListTarget = from;
 
-    public void Invoke(global::System.Collections.IList arg0, byte[] arg1) => this.IntListTarget.Invoke((global::System.Collections.Generic.List<int>)arg0, arg1);
+    public void Invoke(global::System.Collections.IList list, byte[] bytes) => this.IntListTarget.Invoke((global::System.Collections.Generic.List<int>)list, bytes);
 
-    public static global::ListCallback Adapt(global::IntListReceiver from) => new global::ListCallback(new global::IntListAdapter2(from).Invoke);
+    public static global::ListCallback Adapt(global::IntListReceiver from) => new global::ListCallback(new global::IntListAdapter(from).Invoke);
 }
 
 [global::System.Serializable]
 internal sealed class FloatListAdapter
 {
-    protected global::FloatListReceiver FloatListTarget;
+    private global::FloatListReceiver FloatListTarget;
 
     public FloatListAdapter(global::FloatListReceiver from) => this.FloatListTarget = from;
 
-    public void Invoke(global::System.Collections.IList arg0, byte[] arg1) => this.FloatListTarget.Invoke((global::System.Collections.Generic.List<float>)arg0, arg1);
+    public void Invoke(global::System.Collections.IList list, byte[] bytes) => this.FloatListTarget.Invoke((global::System.Collections.Generic.List<float>)list, bytes);
 
     public static global::ListCallback Adapt(global::FloatListReceiver from) => new global::ListCallback(new global::FloatListAdapter(from).Invoke);
 }
@@ -39,11 +39,11 @@ internal sealed class FloatListAdapter
 [global::System.Serializable]
 internal sealed class Vector2ListAdapter
 {
-    protected global::Vector2ListReceiver Vector2ListTarget;
+    private global::Vector2ListReceiver Vector2ListTarget;
 
     public Vector2ListAdapter(global::Vector2ListReceiver from) => this.Vector2ListTarget = from;
 
-    public void Invoke(global::System.Collections.IList arg0, byte[] arg1) => this.Vector2ListTarget.Invoke((global::System.Collections.Generic.List<global::UnityEngine.Vector2>)arg0, arg1);
+    public void Invoke(global::System.Collections.IList list, byte[] bytes) => this.Vector2ListTarget.Invoke((global::System.Collections.Generic.List<global::UnityEngine.Vector2>)list, bytes);
 
     public static global::ListCallback Adapt(global::Vector2ListReceiver from) => new global::ListCallback(new global::Vector2ListAdapter(from).Invoke);
 }
@@ -51,11 +51,11 @@ internal sealed class Vector2ListAdapter
 [global::System.Serializable]
 internal sealed class Vector3ListAdapter
 {
-    protected global::Vector3ListReceiver Vector3ListTarget;
+    private global::Vector3ListReceiver Vector3ListTarget;
 
     public Vector3ListAdapter(global::Vector3ListReceiver from) => this.Vector3ListTarget = from;
 
-    public void Invoke(global::System.Collections.IList arg0, byte[] arg1) => this.Vector3ListTarget.Invoke((global::System.Collections.Generic.List<global::UnityEngine.Vector3>)arg0, arg1);
+    public void Invoke(global::System.Collections.IList list, byte[] bytes) => this.Vector3ListTarget.Invoke((global::System.Collections.Generic.List<global::UnityEngine.Vector3>)list, bytes);
 
     public static global::ListCallback Adapt(global::Vector3ListReceiver from) => new global::ListCallback(new global::Vector3ListAdapter(from).Invoke);
 }
@@ -63,11 +63,11 @@ internal sealed class Vector3ListAdapter
 [global::System.Serializable]
 internal sealed class QuaternionListAdapter
 {
-    protected global::QuaternionListReceiver QuaternionListTarget;
+    private global::QuaternionListReceiver QuaternionListTarget;
 
     public QuaternionListAdapter(global::QuaternionListReceiver from) => this.QuaternionListTarget = from;
 
-    public void Invoke(global::System.Collections.IList arg0, byte[] arg1) => this.QuaternionListTarget.Invoke((global::System.Collections.Generic.List<global::UnityEngine.Quaternion>)arg0, arg1);
+    public void Invoke(global::System.Collections.IList list, byte[] bytes) => this.QuaternionListTarget.Invoke((global::System.Collections.Generic.List<global::UnityEngine.Quaternion>)list, bytes);
 
     public static global::ListCallback Adapt(global::QuaternionListReceiver from) => new global::ListCallback(new global::QuaternionListAdapter(from).Invoke);
 }
@@ -75,11 +75,11 @@ internal sealed class QuaternionListAdapter
 [global::System.Serializable]
 internal sealed class ColorListAdapter
 {
-    protected global::ColorListReceiver ColorListTarget;
+    private global::ColorListReceiver ColorListTarget;
 
     public ColorListAdapter(global::ColorListReceiver from) => this.ColorListTarget = from;
 
-    public void Invoke(global::System.Collections.IList arg0, byte[] arg1) => this.ColorListTarget.Invoke((global::System.Collections.Generic.List<global::UnityEngine.Color>)arg0, arg1);
+    public void Invoke(global::System.Collections.IList list, byte[] bytes) => this.ColorListTarget.Invoke((global::System.Collections.Generic.List<global::UnityEngine.Color>)list, bytes);
 
     public static global::ListCallback Adapt(global::ColorListReceiver from) => new global::ListCallback(new global::ColorListAdapter(from).Invoke);
 }
