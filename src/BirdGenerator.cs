@@ -16,16 +16,16 @@ public class BirdGenerator : MonoBehaviour {
 	public void generateBirds () {
 		Rigidbody newBird;
 		newBird = (Rigidbody)Instantiate (bird, transform.position, transform.rotation);
-		float up = Camera.main.ScreenToWorldPoint (new Vector3(0, Screen.height/2, 0)).y;
-		float down = Camera.main.ScreenToWorldPoint (new Vector3 (0, Screen.height, 0)).y;
+		float bottom = Camera.main.ScreenToWorldPoint (new Vector3(0, Screen.height/2, 0)).y;
+		float top = Camera.main.ScreenToWorldPoint (new Vector3 (0, Screen.height, 0)).y;
 		float left = Camera.main.ScreenToWorldPoint (new Vector3 (0, 0, 0)).x;
 		float right = Camera.main.ScreenToWorldPoint (new Vector3 (Screen.width, 0, 0)).x;
-		float middle = Random.Range (left, right);
+		float spawnX = Random.Range (left, right);
 		Vector3 temp = newBird.gameObject.transform.position;
-		temp.x = middle;
+		temp.x = spawnX;
 		newBird.gameObject.transform.position = temp;
 
-		float height = Random.Range (up, down);
+		float height = Random.Range (bottom, top);
 		Vector3 temp2 = newBird.gameObject.transform.position;
 		temp2.y = height;
 		newBird.gameObject.transform.position = temp2;
@@ -34,8 +34,5 @@ public class BirdGenerator : MonoBehaviour {
 		Vector3 temp3 = newBird.gameObject.transform.position;
 		temp3.z = zPos;
 		newBird.gameObject.transform.position = temp3;
-	}
-	public void Main()
-	{
 	}
 }
