@@ -8,20 +8,19 @@ public class ScoreManagement : MonoBehaviour
 		string[] names = PlayerPrefsX.GetStringArray("Names");
 		int score = StonesController.score;
 		string playerName = PlayerPrefs.GetString("playerName");
-		var b = false;
+		var nameSaved = false;
 		int i = 0;
 
 		if(playerName != string.Empty)
 		{
-			string[] Names = PlayerPrefsX.GetStringArray("Names");
-			foreach(string n in Names)
+			foreach(string n in names)
 			{
 				if(n == playerName)
 				{
-					b = true;
+					nameSaved = true;
 				}
 			}
-			if(!b)
+			if(!nameSaved)
 			{
 				if(names.Length == 0)
 				{
