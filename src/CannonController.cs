@@ -18,16 +18,14 @@ public class CannonController : MonoBehaviour {
 		
 		float x = transform.position.x;
 		if (x > rightmost){
-			float posX = rightmost;
 			var position = transform.position;
-			position.x = posX;
+			position.x = rightmost;
 			transform.position = position;
 
 		}
 		if (x < leftmost){
-			float posX = leftmost;
 			var position = transform.position;
-			position.x = posX;
+			position.x = leftmost;
 			transform.position = position;
 
 		}

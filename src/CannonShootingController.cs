@@ -19,7 +19,6 @@ public class CannonShootingController : MonoBehaviour {
 			amountOfForce += Time.deltaTime;
 		}else if(Input.GetKeyUp("space") && stonesAmt > 0){
 			Rigidbody clone;
-			clone = null;
 
 			clone = (Rigidbody)Instantiate(stones, transform.position, transform.rotation);
 			clone.AddRelativeForce(Vector3.up * amountOfForce * 1000);

@@ -49,9 +49,8 @@ public class HighScores : MonoBehaviour {
 		}	
 
 		int j= 0;
-		j =0;
 		for(; j<size; j++){
-			output = output + uniqueList[j].ToString() + "\n\n";
+			output = output + uniqueList[j] + "\n\n";
 		}
 	}
 
